@@ -347,6 +347,7 @@ namespace ScanMELVINEX
             if (isConnected)
             {
                 InitSocketScanner(ref _serverSettings);
+                InitFileServer();
             }
             else
             {
@@ -1421,10 +1422,12 @@ namespace ScanMELVINEX
                     CloseSocket();
                     xmlServerDB.Save(_serverSettings);
                     InitSocketScanner(ref _serverSettings);
-                    IPEndPoint fileServer = new IPEndPoint(_serverSettings.ServerIP, _serverSettings.Port + 1);
+                    IPEndPoint fileServer = new IPEndPoint(_serverSettings.ServerIP, _serverSettings.PortForFileTransfer);
                     if (Listener != null && !(AreEqual((IPEndPoint)Listener.LocalEndpoint, fileServer)))
                     {
                         CloseFileServer();
+                        Listener.Stop();
+                        InitFileServer();
                     }
                 }
                 else

@@ -2,7 +2,6 @@ using Alf.Banco.NetApi;
 using ScanMELVINEX;
 using System;
 using System.Collections.Generic;
-using static DEV_TOOLS.Logging;
 using System.Windows.Forms;
 
 namespace ScanMELVINEX.Classes{
@@ -24,6 +23,7 @@ namespace ScanMELVINEX.Classes{
             try{
                 _LicenseKey = "YOUR-ALF-LICENSE-KEY";
                 _ListKonten = new List<ListViewItem>();
+                BanCo = new AlfApi();
                 _Version = BanCo.Version;
                 // With this false, Ueberweisung only queues an order and never sends it.
                 _TransferSendenDirectly = false;

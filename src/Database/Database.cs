@@ -2,9 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data.SqlClient;
 using System.Windows.Forms;
-using scanMELVINEX;
-using static DEV_TOOLS.DatabaseConnector;
-using static DEV_TOOLS.Logging;
 
 namespace ScanMELVINEX.Database {
     #region TermBase

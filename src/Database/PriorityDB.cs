@@ -1,5 +1,6 @@
 using SQLite;
 using System;
+using ZXing;
 
 namespace ScanMELVINEX.Database
 {

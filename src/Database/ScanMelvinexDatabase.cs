@@ -1,7 +1,6 @@
 using InTheHand.Net.Sockets;
 using Newtonsoft.Json.Linq;
 using ScanMELVINEX.Database;
-using ScanMELVINEX.Efficiency;
 using SQLite;
 using System;
 using System.Collections.Generic;
