@@ -42,6 +42,7 @@ namespace ScanMELVINEX.Tests
             Folder = Path.Combine(Path.GetTempPath(), "scanmelvinex-test-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(Folder);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Folder, "config"));
+            Environment.SetEnvironmentVariable("XDG_DATA_HOME", Path.Combine(Folder, "data"));
             OnDialog = pOnDialog;
 
             if (pConfigure != null)
@@ -231,6 +232,13 @@ namespace ScanMELVINEX.Tests
                 client.Client.Shutdown(SocketShutdown.Send);
                 Thread.Sleep(300);
             }
+        }
+
+        /// <summary>a FileTransfer XML as the phone sends it, its content the XML of pContent</summary>
+        public static string Transfer(FileTransfer.TransferType pType, object pContent, string pName = "")
+        {
+            byte[] bytes = pContent as byte[] ?? Encoding.UTF8.GetBytes(Main.SerializeToXML(pContent));
+            return Main.SerializeToXML(new FileTransfer { transferType = pType, Name = pName, ByteContent = bytes, Size = bytes.Length });
         }
 
         public void Dispose()
