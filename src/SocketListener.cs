@@ -360,7 +360,6 @@ namespace ScanMELVINEX
         {
             m_Running = false;
             m_ListenThread.Abort();
-            m_ListenThread.Interrupt();
 
             Dispose();
         }

@@ -23,7 +23,9 @@ namespace ScanMELVINEX.Tests
         private readonly Thread _uiThread;
         private readonly ManualResetEventSlim _shown = new ManualResetEventSlim();
         private readonly ManualResetEventSlim _ended = new ManualResetEventSlim();
+        private Control _invoker;
         private bool _handling;
+        private bool _disposed;
 
         public Form1 Form { get; private set; }
         public string Folder { get; }
@@ -77,6 +79,8 @@ namespace ScanMELVINEX.Tests
             {
                 timer.Tick += (s, e) => HandleDialogs();
                 timer.Start();
+                _invoker = new Control();
+                _invoker.CreateControl();
                 Form = new Form1();
                 Form.Shown += (s, e) => _shown.Set();
                 Form.FormClosed += (s, e) => _shown.Set();
@@ -87,7 +91,7 @@ namespace ScanMELVINEX.Tests
 
         private void HandleDialogs()
         {
-            if (_handling)
+            if (_handling || _disposed)
             {
                 return;
             }
@@ -132,26 +136,35 @@ namespace ScanMELVINEX.Tests
             return (T)pParent.Controls.Find(pName, true).Single();
         }
 
+        /// <summary>clicks the button, after choosing the tab that holds it, as a user does</summary>
         public static void Click(Control pParent, string pButton)
         {
-            Find<Button>(pParent, pButton).PerformClick();
+            Button button = Find<Button>(pParent, pButton);
+            for (Control control = button; control != null; control = control.Parent)
+            {
+                if (control is TabPage page)
+                {
+                    ((TabControl)page.Parent).SelectedTab = page;
+                }
+            }
+            button.PerformClick();
         }
 
         /// <summary>runs the function on the UI thread</summary>
         public T Ui<T>(Func<T> pFunction)
         {
-            return (T)Form.Invoke(pFunction);
+            return (T)_invoker.Invoke(pFunction);
         }
 
         public void Ui(Action pAction)
         {
-            Form.Invoke(pAction);
+            _invoker.Invoke(pAction);
         }
 
         /// <summary>starts the action on the UI thread without waiting, e.g. a click that opens a dialog</summary>
         public void Post(Action pAction)
         {
-            Form.BeginInvoke(pAction);
+            _invoker.BeginInvoke(pAction);
         }
 
         public string ControlText(string pName)
@@ -203,7 +216,7 @@ namespace ScanMELVINEX.Tests
 
                 var reply = new MemoryStream();
                 byte[] buffer = new byte[65536];
-                client.ReceiveTimeout = 60000;
+                client.ReceiveTimeout = 15000;
                 int read = stream.Read(buffer, 0, buffer.Length);
                 client.ReceiveTimeout = pQuietMilliseconds;
                 try
@@ -243,18 +256,40 @@ namespace ScanMELVINEX.Tests
 
         public void Dispose()
         {
-            if (!_ended.IsSet)
+            _disposed = true;
+            // a user closes the open dialogs, the last opened first, then the window
+            string error = null;
+            for (int i = 0; i < 20 && !_ended.IsSet && !Form.IsDisposed; i++)
             {
                 try
                 {
-                    Post(() => Form.Close());
+                    Post(() =>
+                    {
+                        if (!CloseLastDialog())
+                        {
+                            Form.Close();
+                        }
+                    });
                 }
-                catch (InvalidOperationException)
+                catch (InvalidOperationException ex)
                 {
-                    // the window is gone already
+                    error = ex.Message;
                 }
-                _ended.Wait(20000);
+                _ended.Wait(1000);
             }
+            // under Mono the loop may outlive a closed window that showed message boxes from a
+            // dialog; the window itself must be gone
+            if (!_ended.IsSet && !Form.IsDisposed)
+            {
+                throw new TimeoutException("the main window did not close " + error);
+            }
+        }
+
+        private bool CloseLastDialog()
+        {
+            Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f != Form && (f.Visible || f.Modal));
+            dialog?.Close();
+            return dialog != null;
         }
     }
 }
