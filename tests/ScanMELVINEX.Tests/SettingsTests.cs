@@ -19,7 +19,7 @@ namespace ScanMELVINEX.Tests
         }
 
         [Fact]
-        public void SettingsAreShownAndCreateMakesAPasswordOfTheEnteredLength()
+        public void SettingsRefuseNonDigitsAndCreateAPasswordOfTheEnteredLength()
         {
             using (var app = new App(s => { s.Password = "old"; }))
             {
@@ -27,6 +27,12 @@ namespace ScanMELVINEX.Tests
                 TextBox password = App.Find<TextBox>(settings, "textBoxPassword");
                 Assert.Equal(app.Port.ToString(), app.Ui(() => App.Find<TextBox>(settings, "textBoxPortForDataTransfer").Text));
                 Assert.Equal("old", app.Ui(() => password.Text));
+
+                TextBox port = App.Find<TextBox>(settings, "textBoxPortForDataTransfer");
+                app.Post(() => port.Text = "60a");
+                App.WaitUntil(() => app.Messages.Count == 1);
+                Assert.Equal("60", app.Ui(() => port.Text));
+                Assert.Equal("Please enter only Digits.", app.Messages[0]);
 
                 app.Ui(() => App.Find<TextBox>(settings, "textBoxPasswordLength").Text = "12");
                 app.Ui(() => App.Click(settings, "buttonCreate"));
