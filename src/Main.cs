@@ -232,7 +232,7 @@ namespace ScanMELVINEX
         }
 
         /// <summary>
-        /// the program for a file extension, as SettingsPaste2App picks it
+        /// the program for a file extension (SettingsPaste2App, Form1.SendKeysToWindow)
         /// </summary>
         public static string GetProgram(string extension)
         {

@@ -120,28 +120,8 @@ namespace ScanMELVINEX.Forms
 		}
 		private void SetComboBoxProgramName(string pFileExtention)
 		{
-			string mProgramName = string.Empty;
 			// Matching is case-sensitive, so ".TXT" falls to the default and no program is picked.
-			switch (pFileExtention)
-			{
-				case ".txt":
-					mProgramName = "notepad";
-					break;
-				case ".doc":
-				case ".docx":
-					mProgramName = "WINWORD";
-					break;
-				case ".xls":
-				case ".xlsx":
-					mProgramName = "EXCEL";
-					break;
-				case ".mdb":
-					mProgramName = "MSACCESS";
-					break;
-				default:
-					mProgramName = "";
-					break;
-			}
+			string mProgramName = Main.GetProgram(pFileExtention);
 
 				// Rebinding resets the selection. If mProgramName is not in the list, the first
 				// entry stays selected.
