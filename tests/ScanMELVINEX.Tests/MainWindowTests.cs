@@ -2,7 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
 using ScanMELVINEX.Forms;
 using Xunit;
@@ -68,6 +71,8 @@ namespace ScanMELVINEX.Tests
 
                 app.Ui(() => { list.SetSelected(0, true); list.SetSelected(2, true); App.Click(app.Form, "buttonCopy"); });
                 Assert.Equal("333" + Environment.NewLine + "111", app.ClipboardText());
+                app.Ui(() => { list.ClearSelected(); list.SetSelected(1, true); PressKeys(list, Keys.Control | Keys.C); });
+                Assert.Equal("222" + Environment.NewLine, app.ClipboardText());
 
                 app.Ui(() => App.Click(app.Form, "buttonClear"));
                 Assert.Empty(app.ListItems());
@@ -81,6 +86,42 @@ namespace ScanMELVINEX.Tests
                 app.Ui(() => App.Find<CheckBox>(app.Form, "checkBoxStartInSmallWindow").Checked = true);
                 Assert.Equal(new Size(401, 221), app.Ui(() => app.Form.Size));
                 Assert.True(new XmlServerDB().Load().StartInSmallWindow);
+            }
+        }
+
+        /// <summary>the key press as the list box reports it to its handlers</summary>
+        private static void PressKeys(Control pControl, Keys pKeys)
+        {
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(pControl, new object[] { new KeyEventArgs(pKeys) });
+        }
+
+        [Fact]
+        public void OpenFolderShowsTheLastSavedFileInTheExplorer()
+        {
+            using (var app = new App(s => { }))
+            {
+                // the explorer is Windows' own: a script of that name on PATH notes what it is given
+                string bin = Directory.CreateDirectory(Path.Combine(app.Folder, "bin")).FullName;
+                string explorer = Path.Combine(bin, "explorer.exe");
+                File.WriteAllText(explorer, "#!/bin/sh\necho \"$@\" > \"$0.args\"\n");
+                Process.Start("chmod", "+x " + explorer).WaitForExit();
+                string path = Environment.GetEnvironmentVariable("PATH");
+                Environment.SetEnvironmentVariable("PATH", bin + ":" + path);
+                try
+                {
+                    App.SendOnly(app.FilePort, App.Transfer(FileTransfer.TransferType.FILE, Encoding.UTF8.GetBytes("order"), "order.txt"));
+                    string saved = Path.Combine(app.Folder, "files", "order.txt");
+                    App.WaitUntil(() => app.ControlText("labelPathAndName") == saved);
+
+                    app.Ui(() => App.Click(app.Form, "buttonOpenFolder"));
+
+                    App.WaitUntil(() => File.Exists(explorer + ".args"));
+                    App.WaitUntil(() => File.ReadAllText(explorer + ".args") == "/select," + saved + "\n");
+                }
+                finally
+                {
+                    Environment.SetEnvironmentVariable("PATH", path);
+                }
             }
         }
 

@@ -19,7 +19,7 @@ namespace ScanMELVINEX.Tests
         }
 
         [Fact]
-        public void SettingsRefuseNonDigitsAndCreateAPasswordOfTheEnteredLength()
+        public void SettingsRefuseNonDigitsAndValuesPastTheLimitAndCreateAPasswordOfTheEnteredLength()
         {
             using (var app = new App(s => { s.Password = "old"; }))
             {
@@ -33,8 +33,28 @@ namespace ScanMELVINEX.Tests
                 App.WaitUntil(() => app.Messages.Count == 1);
                 Assert.Equal("60", app.Ui(() => port.Text));
                 Assert.Equal("Please enter only Digits.", app.Messages[0]);
+                app.Post(() => port.Text = "49152");
+                App.WaitUntil(() => app.Messages.Count == 2);
+                Assert.Equal("4915", app.Ui(() => port.Text));
+                Assert.Equal("Only Digits from 1024 till 49151", app.Messages[1]);
 
-                app.Ui(() => App.Find<TextBox>(settings, "textBoxPasswordLength").Text = "12");
+                TextBox timeout = App.Find<TextBox>(settings, "textBoxReceiveTimeout");
+                app.Post(() => timeout.Text = "30001");
+                App.WaitUntil(() => app.Messages.Count == 3);
+                Assert.Equal("3000", app.Ui(() => timeout.Text));
+                TextBox length = App.Find<TextBox>(settings, "textBoxPasswordLength");
+                app.Post(() => length.Text = "58");
+                App.WaitUntil(() => app.Messages.Count == 4);
+                Assert.Equal("5", app.Ui(() => length.Text));
+                Assert.Equal(new[] { "Only Digits from 1000 till 30000", "Only Digits till 57" }, app.Messages.Skip(2));
+
+                app.Ui(() => length.Text = "");
+                app.Post(() => App.Click(settings, "buttonCreate"));
+                App.WaitUntil(() => app.Messages.Count == 5);
+                Assert.Equal("Password Length Field ist empty. Enter a Number", app.Messages[4]);
+                Assert.Equal("old", app.Ui(() => password.Text));
+
+                app.Ui(() => length.Text = "12");
                 app.Ui(() => App.Click(settings, "buttonCreate"));
 
                 string created = app.Ui(() => password.Text);
