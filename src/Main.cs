@@ -338,9 +338,9 @@ namespace ScanMELVINEX
         }
 
         /// <summary>
-        /// Runs the script with P1 as string and array as the list of the other pairs, as
-        /// PowerShellScriptForm does, and returns its output lines; an error gives one line
-        /// "Error: message".
+        /// Runs the script with P1 as string and array as the list of the pairs without "array"
+        /// itself, P1 included, as PowerShellScriptForm does, and returns its output lines; an
+        /// error gives one line "Error: message".
         /// </summary>
         public static List<string> StartPowerShellScript(string script, List<KeyValuePair<string, string>> pairs)
         {
@@ -358,7 +358,7 @@ namespace ScanMELVINEX
                     }
                     else if (pair.Key == "array")
                     {
-                        pipeline.Commands[0].Parameters.Add(new CommandParameter(pair.Key, pairs.Where(p => p.Key != "P1" && p.Key != "array").ToList()));
+                        pipeline.Commands[0].Parameters.Add(new CommandParameter(pair.Key, pairs.Where(p => p.Key != "array").ToList()));
                     }
                 }
                 var results = pipeline.Invoke();

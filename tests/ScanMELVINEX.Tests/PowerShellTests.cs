@@ -28,7 +28,7 @@ namespace ScanMELVINEX.Tests
                 var reply = Main.DeserializeFromXML<clsServerSendParameter>(App.Send(app.Port, ScanWithValues(), 5000));
 
                 Assert.Equal(ResultTypes.Success, reply.ResultType);
-                Assert.Equal("got ABC123" + nl + "2: Name=Meier" + nl, reply.Value);
+                Assert.Equal("got ABC123" + nl + "3: P1=ABC123" + nl, reply.Value);
             }
             using (var app = new App(s => { s.CallScript = true; s.Script = "throw 'no stock for this article'"; }))
             {
