@@ -31,21 +31,22 @@ namespace ScanMELVINEX.Tests
                 TextBox port = App.Find<TextBox>(settings, "textBoxPortForDataTransfer");
                 app.Post(() => port.Text = "60a");
                 App.WaitUntil(() => app.Messages.Count == 1);
-                Assert.Equal("60", app.Ui(() => port.Text));
+                // the box is cut back once its message is closed
+                App.WaitUntil(() => app.Ui(() => port.Text) == "60");
                 Assert.Equal("Please enter only Digits.", app.Messages[0]);
                 app.Post(() => port.Text = "49152");
                 App.WaitUntil(() => app.Messages.Count == 2);
-                Assert.Equal("4915", app.Ui(() => port.Text));
+                App.WaitUntil(() => app.Ui(() => port.Text) == "4915");
                 Assert.Equal("Only Digits from 1024 till 49151", app.Messages[1]);
 
                 TextBox timeout = App.Find<TextBox>(settings, "textBoxReceiveTimeout");
                 app.Post(() => timeout.Text = "30001");
                 App.WaitUntil(() => app.Messages.Count == 3);
-                Assert.Equal("3000", app.Ui(() => timeout.Text));
+                App.WaitUntil(() => app.Ui(() => timeout.Text) == "3000");
                 TextBox length = App.Find<TextBox>(settings, "textBoxPasswordLength");
                 app.Post(() => length.Text = "58");
                 App.WaitUntil(() => app.Messages.Count == 4);
-                Assert.Equal("5", app.Ui(() => length.Text));
+                App.WaitUntil(() => app.Ui(() => length.Text) == "5");
                 Assert.Equal(new[] { "Only Digits from 1000 till 30000", "Only Digits till 57" }, app.Messages.Skip(2));
 
                 app.Ui(() => length.Text = "");
