@@ -81,6 +81,10 @@ namespace ScanMELVINEX.Tests
                 timer.Start();
                 _invoker = new Control();
                 _invoker.CreateControl();
+                // Mono's WindowsFormsSynchronizationContext posts every continuation of an await,
+                // on whichever thread, to one control made on the first thread that used it. In the
+                // program that is its one UI thread; here each App has its own, so it is this one.
+                typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, _invoker);
                 Form = new Form1();
                 Form.Shown += (s, e) => _shown.Set();
                 Form.FormClosed += (s, e) => _shown.Set();

@@ -53,8 +53,6 @@ namespace ScanMELVINEX.Tests
 
                 Assert.Equal(ResultTypes.Success, Reply(Encryption.DecryptString(reply, "Secret42")).ResultType);
                 App.WaitUntil(() => app.ListItems().FirstOrDefault() == "4006381333931");
-                // the state shows yellow, then the result; a scan before that may end up behind it
-                App.WaitUntil(() => app.Ui(() => App.Find<Button>(app.Form, "buttonState").BackColor) == Color.Green);
 
                 reply = App.Send(app.Port, Encryption.EncryptString("4006381333931", "Wrong") + "\r");
 
