@@ -100,6 +100,7 @@ namespace ScanMELVINEX
             DisclaimerForm newDialog = new DisclaimerForm();
             // Modal, so the About form waits until the disclaimer is closed.
             newDialog.ShowDialog();
+            newDialog.Dispose();
         }
 
         private void linkLabelScanTXLink_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

@@ -453,6 +453,7 @@ namespace ScanMELVINEX
                     }
                 }
                 if (_counter > 190) System.Windows.Forms.MessageBox.Show("Abort:" + _counter.ToString());
+                Listener?.Stop();
             }
         }
 
@@ -500,6 +501,8 @@ namespace ScanMELVINEX
                 }
                 catch (Exception exc)
                 {
+                    ns?.Close();
+                    Client?.Close();
                 }
             }
         }
@@ -751,6 +754,7 @@ namespace ScanMELVINEX
                         System.Windows.Forms.MessageBox.Show(Werte + ": " + x.Message);
                     }
                 }
+                db.Close();
             });
         }
 
@@ -862,7 +866,7 @@ namespace ScanMELVINEX
             while (File.Exists(pFileName))
             {
                 if (_cycle == 0)
-                    pFileName = pFileName.Replace(_extension, "(" + ++_cycle + ")" + _extension);
+                    pFileName = pFileName.Substring(0, pFileName.Length - _extension.Length) + "(" + ++_cycle + ")" + _extension;
                 else
                     pFileName = pFileName.Replace("(" + _cycle + ")" + _extension, "(" + ++_cycle + ")" + _extension);
             }
@@ -979,7 +983,7 @@ namespace ScanMELVINEX
                             value = e.Barcode;
                     }
                 }
-                catch (Exception ex) { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
                 if (!string.IsNullOrEmpty(value))
                 {
                     SetBarcodeText(value);
@@ -1344,7 +1348,7 @@ namespace ScanMELVINEX
                             value = text;
                     }
                 }
-                catch (Exception ex) { }
+                catch (Exception ex) { MessageBox.Show(ex.Message); }
                 if (!string.IsNullOrEmpty(value))
                 {
                     SetBarcodeText(value);
@@ -1426,7 +1430,6 @@ namespace ScanMELVINEX
                     if (Listener != null && !(AreEqual((IPEndPoint)Listener.LocalEndpoint, fileServer)))
                     {
                         CloseFileServer();
-                        Listener.Stop();
                         InitFileServer();
                     }
                 }

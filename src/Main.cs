@@ -346,9 +346,9 @@ namespace ScanMELVINEX
         {
             try
             {
-                Runspace runspace = RunspaceFactory.CreateRunspace(RunspaceConfiguration.Create());
+                using Runspace runspace = RunspaceFactory.CreateRunspace(RunspaceConfiguration.Create());
                 runspace.Open();
-                Pipeline pipeline = runspace.CreatePipeline();
+                using Pipeline pipeline = runspace.CreatePipeline();
                 pipeline.Commands.AddScript(script);
                 foreach (var pair in pairs)
                 {

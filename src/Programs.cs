@@ -25,12 +25,14 @@ namespace ScanMELVINEX
                 {
                     RegistryKey skey = rk.OpenSubKey(sa[i]);
                     String keyValue = (String)skey.GetValue("DisplayName");
-                    // Subkeys with neither DisplayName nor QuitDisplayName are skipped.
+                    // Subkeys with neither DisplayName nor QuietDisplayName are skipped.
                     if (keyValue == null)
-                        keyValue = (String)skey.GetValue("QuitDisplayName");
+                        keyValue = (String)skey.GetValue("QuietDisplayName");
                     if (keyValue != null)
                         sc.Add(keyValue);
+                    skey.Close();
                 }
+                rk.Close();
             }
             else
             {

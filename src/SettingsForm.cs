@@ -459,14 +459,14 @@ namespace ScanMELVINEX
                 RunspaceConfiguration runspaceConfiguration = RunspaceConfiguration.Create();
 
                 // create a new Runspace using the RunspaceConfiguration with predefined Windows PowerShell snap-ins
-                Runspace runspace = RunspaceFactory.CreateRunspace(runspaceConfiguration);
+                using Runspace runspace = RunspaceFactory.CreateRunspace(runspaceConfiguration);
 
                 // open it
                 runspace.Open();
 
                 // create a pipeline and feed it the script text
-                RunspaceInvoke scriptInvoker = new RunspaceInvoke(runspace);
-                Pipeline pipeline = runspace.CreatePipeline();
+                using RunspaceInvoke scriptInvoker = new RunspaceInvoke(runspace);
+                using Pipeline pipeline = runspace.CreatePipeline();
                 pipeline.Commands.AddScript(script);
 
                 if (pKeyAndValuesList != null && pKeyAndValuesList.Any())

@@ -139,9 +139,9 @@ namespace ScanMELVINEX
                 if (!m_WartenAufEndezeichen)
                 {
                     content = state.sb.ToString();
-                    handler.BeginReceive(state.buffer, 0, StateObject.BufferSize, 0, new AsyncCallback(ReadCallback), state);
-                    StringErhalten(handler, content);
                     state.sb = new StringBuilder();
+                    StringErhalten(handler, content);
+                    handler.BeginReceive(state.buffer, 0, StateObject.BufferSize, 0, new AsyncCallback(ReadCallback), state);
                 }
                 else
                 {
@@ -149,16 +149,24 @@ namespace ScanMELVINEX
 
                     if (content.IndexOf(m_Endezeichen) > -1)
                     {
-                        content = content.Substring(0, content.IndexOf(m_Endezeichen));
+                        // was nach dem letzten Endezeichen kommt, bleibt für den nächsten Empfang
+                        state.sb = new StringBuilder(content.Substring(content.LastIndexOf(m_Endezeichen) + 1));
+                        foreach (string text in content.Substring(0, content.LastIndexOf(m_Endezeichen)).Split(m_Endezeichen))
+                        {
+                            StringErhalten(handler, text);
+                        }
                         handler.BeginReceive(state.buffer, 0, StateObject.BufferSize, 0, new AsyncCallback(ReadCallback), state);
-                        StringErhalten(handler, content);
-                        state.sb = new StringBuilder();
                     }
                     else
                     {
                         handler.BeginReceive(state.buffer, 0, StateObject.BufferSize, 0, new AsyncCallback(ReadCallback), state);
                     }
                 }
+            }
+            else
+            {
+                // Verbindung beendet oder Empfang fehlgeschlagen
+                handler.Close();
             }
         }
 
@@ -215,7 +223,7 @@ namespace ScanMELVINEX
                         clsServerSendParameter serverSendParam = _sendParameters.FirstOrDefault(x => x.ResultType == ResultTypes.Success);
 
                         // GUID übernehmen aus SCAN
-                        if (transObj != null && !string.IsNullOrEmpty(transObj.ScanGuid.ToString()))
+                        if (serverSendParam != null && transObj != null && !string.IsNullOrEmpty(transObj.ScanGuid.ToString()))
                         {
                             serverSendParam.GuidFromScan = transObj.ScanGuid.ToString();
                         }
@@ -276,9 +284,12 @@ namespace ScanMELVINEX
                                 }
                             }
 
-                            serverSendParam.Value = sb.ToString();
+                            if (serverSendParam != null)
+                            {
+                                serverSendParam.Value = sb.ToString();
 
-                            result = Main.SerializeToXML(serverSendParam);
+                                result = Main.SerializeToXML(serverSendParam);
+                            }
                         }
                     }
                     else
@@ -318,14 +329,7 @@ namespace ScanMELVINEX
             }
 
             Socket socket = (Socket)pSocket;
-            byte[] bytes = new byte[pText.Length];
-
-            int i = 0;
-
-            foreach (char c in pText)
-            {
-                bytes[i++] = (byte)c;
-            }
+            byte[] bytes = Encoding.UTF8.GetBytes(pText);
 
             socket.SendBufferSize = 20000000;
             socket.ReceiveBufferSize = 20000000;

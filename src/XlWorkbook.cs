@@ -60,10 +60,17 @@ namespace ScanMELVINEX
         {
             // speichern
             var xl = m_workbook as Microsoft.Office.Interop.Excel.Workbook;
-            xl.SaveAs(m_ausgabe_datei, XlFileFormat.xlWorkbookNormal, AccessMode: XlSaveAsAccessMode.xlShared);
-
-            // schließen
-            m_excel.Quit();
+            try
+            {
+                xl.SaveAs(m_ausgabe_datei, XlFileFormat.xlOpenXMLWorkbook, AccessMode: XlSaveAsAccessMode.xlShared);
+            }
+            finally
+            {
+                // schließen, auch wenn das Speichern fehlschlägt
+                m_excel.Quit();
+                Marshal.ReleaseComObject(m_workbook);
+                Marshal.ReleaseComObject(m_excel);
+            }
         }
 
         #endregion

@@ -5,7 +5,7 @@ namespace Microsoft.Office.Interop.Excel
 {
     public enum XlFileFormat
     {
-        xlWorkbookNormal = -4143
+        xlOpenXMLWorkbook = 51
     }
 
     public enum XlSaveAsAccessMode

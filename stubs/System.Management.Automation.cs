@@ -29,9 +29,13 @@ namespace System.Management.Automation
         }
     }
 
-    public class RunspaceInvoke
+    public class RunspaceInvoke : IDisposable
     {
         public RunspaceInvoke(Runspace pRunspace)
+        {
+        }
+
+        public void Dispose()
         {
         }
     }
@@ -55,8 +59,13 @@ namespace System.Management.Automation.Runspaces
         }
     }
 
-    public class Runspace
+    public class Runspace : IDisposable
     {
+        public void Dispose()
+        {
+            Close();
+        }
+
         public void Open()
         {
         }
@@ -110,8 +119,12 @@ namespace System.Management.Automation.Runspaces
         }
     }
 
-    public class Pipeline
+    public class Pipeline : IDisposable
     {
+        public void Dispose()
+        {
+        }
+
         // Runs the script (args[0]) with the parameters of the JSON file (args[1]) splatted onto
         // it, writes each output object as a line, and ends with the error text on stderr.
         private const string Wrapper =

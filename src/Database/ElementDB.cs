@@ -46,8 +46,6 @@ namespace ScanMELVINEX.Database
         {
             get
             {
-                // The private dictionary is not loaded from this string, so after a reload Add
-                // starts from an empty dictionary and overwrites earlier counts.
                 if (!string.IsNullOrEmpty(PropertiesSerialisedEvent))
                 {
                     return JsonConvert.DeserializeObject<Dictionary<string, int>>(PropertiesSerialisedEvent);
@@ -137,6 +135,8 @@ namespace ScanMELVINEX.Database
         /// </summary>
         public void Add(string name, int val = 0)
         {
+            // start from the stored counts, so a reloaded element keeps them
+            valueCountPairs = ValueCountPairs ?? new Dictionary<string, int>();
             if (!valueCountPairs.ContainsKey(name))
             {
                 valueCountPairs.Add(name, val);

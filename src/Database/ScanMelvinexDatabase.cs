@@ -195,13 +195,11 @@ namespace ScanMELVINEX.Database
         }
 
         /// <summary>
-        /// The connection is closed after the query, so later calls on this instance depend on
-        /// Connection being usable again after Close.
+        /// The shared connection stays open, so later calls on this instance keep working.
         /// </summary>
         public IEnumerable<T> SqlQuery<T>(string pSqlString) where T : IBusinessEntity, new()
         {
             var list = Connection.Query<T>(pSqlString);
-            Connection.Close();
             return list;
         }
         #endregion
@@ -1225,10 +1223,7 @@ namespace ScanMELVINEX.Database
                             SaveItem(eventt);
                             break;
                         case "NEW_SCAN_SAVE_FAULT":
-                            // The reset name "New Scan Fault" differs from "New Scan Save Fault"
-                            // used in CreateEvents; GetEventDB looks events up by Name, so a
-                            // lookup by either name finds the row only in one of the two states.
-                            eventt.Name = "New Scan Fault";
+                            eventt.Name = "New Scan Save Fault";
                             eventt.IsSound = true;
                             eventt.IsVibration = false;
                             eventt.Duration = "250";

@@ -136,7 +136,7 @@ namespace ScanMELVINEX.Forms
                         // generated comment line tells the user.
                         if (item.Name.Contains("-"))
                             CheckName = "{" + CheckName + "}";
-                        richTextBoxPowerScript.Text += "$" + CheckName + " = '', # " + item.Value + "\r\n";
+                        richTextBoxPowerScript.Text += "$" + CheckName + " = ''" + (IsParameterFollowing(pKeyAndValuesList, item) ? "," : "") + " # " + item.Value + "\r\n";
                         richTextBoxPowerScript.Text += Environment.NewLine;
                     }
                     else if (item.Name == "array")
@@ -145,7 +145,7 @@ namespace ScanMELVINEX.Forms
                         richTextBoxPowerScript.Text += Environment.NewLine;
                         richTextBoxPowerScript.Text += "[array]";
                         richTextBoxPowerScript.Text += Environment.NewLine;
-                        richTextBoxPowerScript.Text += "$" + item.Name;
+                        richTextBoxPowerScript.Text += "$" + item.Name + (IsParameterFollowing(pKeyAndValuesList, item) ? "," : "");
                         richTextBoxPowerScript.Text += Environment.NewLine;
                         richTextBoxPowerScript.Text += Environment.NewLine;
                     }
@@ -262,6 +262,14 @@ namespace ScanMELVINEX.Forms
                 richTextBoxPowerScript.Text += Environment.NewLine;
                 richTextBoxPowerScript.Text += Environment.NewLine;
             }
+        }
+
+        /// <summary>
+        /// whether a P1 or array parameter comes after pItem, so pItem needs a separating comma
+        /// </summary>
+        private static bool IsParameterFollowing(List<NameAndValue> pKeyAndValuesList, NameAndValue pItem)
+        {
+            return pKeyAndValuesList.Skip(pKeyAndValuesList.IndexOf(pItem) + 1).Any(i => i.Name == "P1" || i.Name == "array");
         }
 
         private void TextHighlighting()
@@ -490,12 +498,12 @@ namespace ScanMELVINEX.Forms
             {
                 // Create Runspace
                 RunspaceConfiguration runspaceConfiguration = RunspaceConfiguration.Create();
-                Runspace runspace = RunspaceFactory.CreateRunspace(runspaceConfiguration);
+                using Runspace runspace = RunspaceFactory.CreateRunspace(runspaceConfiguration);
                 runspace.Open();
                 //PowerShell Invoke
-                RunspaceInvoke scriptInvoker = new RunspaceInvoke(runspace);
+                using RunspaceInvoke scriptInvoker = new RunspaceInvoke(runspace);
                 //Pipline erzeugen
-                Pipeline pipeline = runspace.CreatePipeline();
+                using Pipeline pipeline = runspace.CreatePipeline();
                 //Confiure Pipeline Command
                 pipeline.Commands.AddScript(script);
                 // Add Parameters

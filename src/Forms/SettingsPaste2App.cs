@@ -160,7 +160,7 @@ namespace ScanMELVINEX.Forms
 			}
 			else
 			{
-				_serverSettings.FileName = _fileName;
+				_serverSettings.FileName = Path.GetFileName(_serverSettings.FilePath);
 			}
 			_serverSettings.ProgramName = comboBoxPrograms.Text;
 			_serverSettings.SendKeysPrefix1 = comboBoxSendKeysPrefix1.Text;
@@ -193,6 +193,7 @@ namespace ScanMELVINEX.Forms
 					_fileExtention = Path.GetExtension(textBoxFilePath.Text);
 					SetComboBoxProgramName(_fileExtention);
 				}
+				openFileDialog.Dispose();
 			}
 			catch (Exception ex)
 			{

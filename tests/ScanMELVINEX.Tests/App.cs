@@ -209,14 +209,21 @@ namespace ScanMELVINEX.Tests
 
         /// <summary>
         /// Sends text as the phone does and returns the reply: what arrives until the line is quiet.
+        /// pThen follows on the same connection a moment later.
         /// </summary>
-        public static string Send(int pPort, string pText, int pQuietMilliseconds = 700)
+        public static string Send(int pPort, string pText, int pQuietMilliseconds = 700, string pThen = null)
         {
             using (var client = new TcpClient("127.0.0.1", pPort))
             {
                 NetworkStream stream = client.GetStream();
                 byte[] bytes = Encoding.UTF8.GetBytes(pText);
                 stream.Write(bytes, 0, bytes.Length);
+                if (pThen != null)
+                {
+                    Thread.Sleep(300);
+                    bytes = Encoding.UTF8.GetBytes(pThen);
+                    stream.Write(bytes, 0, bytes.Length);
+                }
 
                 var reply = new MemoryStream();
                 byte[] buffer = new byte[65536];

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using ScanMELVINEX.Classes;
 using ScanMELVINEX.Database;
@@ -30,12 +31,18 @@ namespace ScanMELVINEX.Tests
                 Assert.Equal(ResultTypes.Success, reply.ResultType);
                 Assert.Equal("got ABC123" + nl + "3: P1=ABC123" + nl, reply.Value);
             }
-            using (var app = new App(s => { s.CallScript = true; s.Script = "throw 'no stock for this article'"; }))
+            using (var app = new App(s => { s.CallScript = true; s.Script = "throw 'kein Bestand für diesen Artikel'"; }))
             {
                 var reply = Main.DeserializeFromXML<clsServerSendParameter>(App.Send(app.Port, ScanWithValues(), 5000));
 
-                Assert.Equal("Error: no stock for this article" + nl, reply.Value);
+                Assert.Equal("Error: kein Bestand für diesen Artikel" + nl, reply.Value);
                 Assert.Equal("pong", App.Send(app.Port, "Ping\r"));
+            }
+            // with no success parameter in the database the scan is still run, listed and answered
+            using (var app = new App(s => { s.CallScript = true; s.Script = "'ran'"; new ScanMelvinexDatabase().SaveItem(new clsServerSendParameter()); }))
+            {
+                Assert.Equal("OK", App.Send(app.Port, ScanWithValues(), 5000));
+                App.WaitUntil(() => app.ListItems().FirstOrDefault() == "ABC123");
             }
         }
 

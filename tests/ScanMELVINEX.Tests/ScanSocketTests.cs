@@ -41,6 +41,15 @@ namespace ScanMELVINEX.Tests
             {
                 Assert.Equal("pong", App.Send(app.Port, "Ping\r"));
                 Assert.Equal("1", App.Send(app.Port, "IsLicenseValid\r"));
+
+                // a scan and the next request, which arrives in two parts, on one connection
+                string replies = App.Send(app.Port, "4006381333931\rPi", pThen: "ng\r");
+                Assert.EndsWith("pong", replies);
+                Assert.Equal(ResultTypes.Success, Reply(replies.Substring(0, replies.Length - 4)).ResultType);
+
+                // the program closes each connection that the phone has closed (none left in CLOSE_WAIT)
+                string port = ":" + app.Port.ToString("X4");
+                App.WaitUntil(() => !File.ReadAllLines("/proc/net/tcp").Select(l => l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries)).Any(f => f[1].EndsWith(port) && f[3] == "08"), 2000);
             }
         }
 
@@ -153,6 +162,9 @@ namespace ScanMELVINEX.Tests
                 var database = new ScanMelvinexDatabase();
                 database.SaveItem(new ParameterDB("S1", "SCANNERNAME", "Phone", "string"));
                 database.SaveItem(new EventDB { Name = "Beep" });
+                var element = new ElementDB { Name = "Quantity" };
+                element.Add("4006381333931", 2);
+                database.SaveItem(element);
 
                 string dataSet = App.Send(app.Port, "CONNECTTOPC:3000:127.0.0.1:" + app.Port + "\r");
                 Assert.Equal(Main.DatasetToString(), dataSet);
@@ -164,6 +176,12 @@ namespace ScanMELVINEX.Tests
                 App.WaitUntil(() => database.GetItems<EventDB>().Any());
                 Assert.Equal("Phone", database.GetItems<ParameterDB>().Single().xvalue);
                 Assert.Equal("Beep", database.GetItems<EventDB>().Single().Name);
+
+                // a stored element counts on from its stored counts; a query leaves the database open
+                element = database.SqlQuery<ElementDB>("select * from ElementDB").Single();
+                element.Add("4006381333931", 3);
+                Assert.Equal(5, element.ValueCountPairs["4006381333931"]);
+                Assert.Equal("Quantity", database.GetItems<ElementDB>().Single().Name);
             }
         }
 
