@@ -147,11 +147,12 @@ namespace ScanMELVINEX
                 {
                     content = state.sb.ToString();
 
-                    if (content.IndexOf(m_Endezeichen) > -1)
+                    int letztesEndezeichen = content.LastIndexOf(m_Endezeichen);
+                    if (letztesEndezeichen > -1)
                     {
                         // was nach dem letzten Endezeichen kommt, bleibt für den nächsten Empfang
-                        state.sb = new StringBuilder(content.Substring(content.LastIndexOf(m_Endezeichen) + 1));
-                        foreach (string text in content.Substring(0, content.LastIndexOf(m_Endezeichen)).Split(m_Endezeichen))
+                        state.sb = new StringBuilder(content.Substring(letztesEndezeichen + 1));
+                        foreach (string text in content.Substring(0, letztesEndezeichen).Split(m_Endezeichen))
                         {
                             StringErhalten(handler, text);
                         }

@@ -8,7 +8,6 @@ namespace ScanMELVINEX.Forms
 	public partial class SettingsPaste2App : Form
 	{
 		private ServerSettings _serverSettings;
-		private string _fileName;
 		private string _fileExtention;
 		private bool _useActiveWindow;
 
@@ -94,7 +93,6 @@ namespace ScanMELVINEX.Forms
 			}
 
 			this.textBoxFilePath.Text = _serverSettings.FilePath;
-			_fileName = _serverSettings.FileName;
 			this.checkBoxUseSendKeys.Checked = _serverSettings.UseSendKeys;
 			_useActiveWindow = _serverSettings.UseActiveWindow;
 			// Changing Checked here fires radioButtonUseActiveWindow_CheckedChanged, which writes
@@ -187,9 +185,7 @@ namespace ScanMELVINEX.Forms
 				if (openFileDialog.ShowDialog() == DialogResult.OK)
 				{
 					this.textBoxFilePath.Text = openFileDialog.FileName;
-					// For "C:\docs\list.xlsx" this gives "list.xlsx" and ".xlsx", which maps to
-					// "EXCEL".
-					_fileName = Path.GetFileName(textBoxFilePath.Text);
+					// For "C:\docs\list.xlsx" this gives ".xlsx", which maps to "EXCEL".
 					_fileExtention = Path.GetExtension(textBoxFilePath.Text);
 					SetComboBoxProgramName(_fileExtention);
 				}
