@@ -572,8 +572,8 @@ namespace ScanMELVINEX
                         _keyAndValueList.Add(_nameValue);
                         if (listBoxMessages.InvokeRequired)
                         {
-                            this.Invoke(new MethodInvoker(SetBarcodeText), new object[] { x.Value + Environment.NewLine });
-                            this.Invoke(new MethodInvoker(SetBarcodeText), new object[] { x.Key + Environment.NewLine });
+                            this.Invoke(new TextInvoker(SetBarcodeText), new object[] { x.Value + Environment.NewLine });
+                            this.Invoke(new TextInvoker(SetBarcodeText), new object[] { x.Key + Environment.NewLine });
                         }
                         else
                         {
@@ -613,8 +613,8 @@ namespace ScanMELVINEX
                         _keyAndValueList.Add(_nameValue);
                         if (listBoxMessages.InvokeRequired)
                         {
-                            this.Invoke(new MethodInvoker(SetBarcodeText), new object[] { nameAndValue.Value + Environment.NewLine });
-                            this.Invoke(new MethodInvoker(SetBarcodeText), new object[] { nameAndValue.Name + Environment.NewLine });
+                            this.Invoke(new TextInvoker(SetBarcodeText), new object[] { nameAndValue.Value + Environment.NewLine });
+                            this.Invoke(new TextInvoker(SetBarcodeText), new object[] { nameAndValue.Name + Environment.NewLine });
                         }
                         else
                         {
@@ -644,7 +644,7 @@ namespace ScanMELVINEX
                         _keyAndValueList.Add(_nameValue);
                         if (listBoxMessages.InvokeRequired)
                         {
-                            this.Invoke(new MethodInvoker(SetBarcodeText), new object[] { nameAndValue.Name + ": " + nameAndValue.Value });
+                            this.Invoke(new TextInvoker(SetBarcodeText), new object[] { nameAndValue.Name + ": " + nameAndValue.Value });
                         }
                         else
                         {
@@ -1022,7 +1022,7 @@ namespace ScanMELVINEX
             else
             {
                 if (listBoxMessages.InvokeRequired)
-                    this.Invoke(new MethodInvoker(SetBarcodeText), new object[] { pText });
+                    this.Invoke(new TextInvoker(SetBarcodeText), new object[] { pText });
                 else
                     listBoxMessages.Items.Insert(0, pText);
 
@@ -1045,7 +1045,7 @@ namespace ScanMELVINEX
                         {
                             string _text = "Test Mode, please get in contact: produkte@scanner-vendor.example";
                             if (listBoxMessages.InvokeRequired)
-                                this.Invoke(new MethodInvoker(SetBarcodeText), new object[] { _text });
+                                this.Invoke(new TextInvoker(SetBarcodeText), new object[] { _text });
                             else
                                 listBoxMessages.Items.Insert(0, _text);
                         }
@@ -1064,7 +1064,7 @@ namespace ScanMELVINEX
         private void WriteTextSafe(string pText)
         {
             if (labelPathAndName.InvokeRequired)
-                this.Invoke(new MethodInvoker(WriteTextSafe), new object[] { pText });
+                this.Invoke(new TextInvoker(WriteTextSafe), new object[] { pText });
             else
             {
                 buttonOpenFolder.Visible = true;
@@ -1082,7 +1082,7 @@ namespace ScanMELVINEX
         {
             if (this.InvokeRequired)
             {
-                this.Invoke(new MethodInvoker(ToClipboard), new object[] { pText });
+                this.Invoke(new TextInvoker(ToClipboard), new object[] { pText });
                 return;
             }
 
@@ -1691,7 +1691,7 @@ namespace ScanMELVINEX
                     }
                     else
                     {
-                        this.Invoke(new MethodInvoker(ShowMessageBox), new object[] { "Document does not exist or has been moved" });
+                        this.Invoke(new TextInvoker(ShowMessageBox), new object[] { "Document does not exist or has been moved" });
                     }
                 }
             }
@@ -1856,6 +1856,6 @@ namespace ScanMELVINEX
             serverDB.UseUseWiFiConnection = _serverSettings.UseWiFiConnection;
         }
 
-        private delegate void MethodInvoker(string pText);
+        private delegate void TextInvoker(string pText);
     }
 }
