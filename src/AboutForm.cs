@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Reflection;
-using Processor = System.Diagnostics.Process;
 using ScanMELVINEX.Forms;
 
 namespace ScanMELVINEX
@@ -72,8 +71,7 @@ namespace ScanMELVINEX
         /// </summary>
         private string Version()
         {
-            Version Version = System.Reflection.Assembly.GetExecutingAssembly().GetName().Version;
-            return Version.ToString();
+            return System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString();
         }
         private void LinkLabelTELMEDOR_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
@@ -87,7 +85,7 @@ namespace ScanMELVINEX
                 string mailstr = "mailto:support@vendor-shop.example?subject=scanMELVINEX Problem&body=scanMELVINEX Version: " + Version() + "  CID:" + Lizenz.CompanyID;
                 // The mailto string goes to the shell's default mail handler. Without one, Start
                 // throws and the catch below shows a message.
-                Processor.Start(mailstr);
+                Process.Start(mailstr);
             }
             catch (Exception)
             {
@@ -134,7 +132,7 @@ namespace ScanMELVINEX
                     mailstr = "mailto:products@vendor-shop.example?subject=Order scanMELVINEX Request&body=Please get in contact with us. CID:" + Lizenz.CompanyID;
                 else
                     mailstr = "mailto:products@vendor-shop.example?subject=Order scanMELVINEX Test&body=We want to test scanMELVINEX. Please get in contact with us. CID:" + Lizenz.CompanyID;
-                 Processor.Start(mailstr);
+                 Process.Start(mailstr);
             }
             catch (Exception)
             {
