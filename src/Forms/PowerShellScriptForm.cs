@@ -83,23 +83,22 @@ namespace ScanMELVINEX.Forms
         /// </summary>
         public ServerSettings Execute(ServerSettings pServerSettings, List<NameAndValue> pNameAndValueList)
         {
-            using (PowerShellScriptForm pPowerShellScriptForm = new PowerShellScriptForm())
+            using (PowerShellScriptForm powerShellScriptForm = new PowerShellScriptForm())
             {
                 // Save closes the dialog through its DialogResult, which is why its click handler
                 // has no body.
-                pPowerShellScriptForm.buttonSave.DialogResult = DialogResult.OK;
-                pPowerShellScriptForm.buttonCancel.DialogResult = DialogResult.Cancel;
-                pPowerShellScriptForm._serverSettings = pServerSettings;
-                pPowerShellScriptForm._keyAndValueList = pNameAndValueList;
+                powerShellScriptForm.buttonSave.DialogResult = DialogResult.OK;
+                powerShellScriptForm.buttonCancel.DialogResult = DialogResult.Cancel;
+                powerShellScriptForm._serverSettings = pServerSettings;
+                powerShellScriptForm._keyAndValueList = pNameAndValueList;
 
-                ServerSettings settings = pServerSettings;
-                settings.Result = pPowerShellScriptForm.ShowDialog();
-                if (settings.Result == DialogResult.OK)
+                pServerSettings.Result = powerShellScriptForm.ShowDialog();
+                if (pServerSettings.Result == DialogResult.OK)
                 {
-                    settings.Script = pPowerShellScriptForm.richTextBoxPowerScript.Text;
+                    pServerSettings.Script = powerShellScriptForm.richTextBoxPowerScript.Text;
                 }
 
-                return settings;
+                return pServerSettings;
             }
         }
 
@@ -276,9 +275,8 @@ namespace ScanMELVINEX.Forms
         {
             //save text selection and cursor position
             bool hasFocus = false;
-            // Despite its name, this keeps the selection length, which is written back to
-            // SelectionLength at the end.
-            int selStart = this.richTextBoxPowerScript.SelectionLength;
+            // the selection length, written back to SelectionLength at the end
+            int selLength = this.richTextBoxPowerScript.SelectionLength;
             Color selIndexColor = Color.Black;
             // Focus moves to the empty label while selections are moved for colouring, and it
             // returns to the editor afterwards only if the editor had it before.
@@ -292,13 +290,13 @@ namespace ScanMELVINEX.Forms
             richTextBoxPowerScript.SelectionLength = this.richTextBoxPowerScript.Text.Length;
             richTextBoxPowerScript.SelectionColor = Color.Black;
             //numbers color
-            string reggexPattern = @"\d+\.\d+|\d+";
-            MatchCollection mcNumbers = Regex.Matches(this.richTextBoxPowerScript.Text, reggexPattern);
+            string numberPattern = @"\d+\.\d+|\d+";
+            MatchCollection mcNumbers = Regex.Matches(this.richTextBoxPowerScript.Text, numberPattern);
             //variables color
-            string reggexPattern2 = @"\$[a-zA-Z0-9_]+";
-            MatchCollection mcVariables = Regex.Matches(this.richTextBoxPowerScript.Text, reggexPattern2);
+            string variablePattern = @"\$[a-zA-Z0-9_]+";
+            MatchCollection mcVariables = Regex.Matches(this.richTextBoxPowerScript.Text, variablePattern);
             //keywords color  
-            string reggexPattern3 = "\\b($|Get-Process|Out-File|xml|DateTime|double|single|decimal|char|hashtable|array" +
+            string keywordPattern = "\\b($|Get-Process|Out-File|xml|DateTime|double|single|decimal|char|hashtable|array" +
                                     "|string|bool|int|Add-Type|New-Object|new-object|assembly|exit|process|base|filter|" +
                                     "public|begin|finally|return|break|for|sequence|catch|foreach|static|class|from|switch|" +
                                     "command|function|throw|configuration|hidden|trap|continue|if|try|data|in|type|define" +
@@ -307,20 +305,20 @@ namespace ScanMELVINEX.Forms
                                     "|Data|Define|Do|DynamicParam|Else|Elseif|End|Enum|Exit|Filter|Finally|For|ForEach|From" +
                                     "|Function|Hidden|If|In|InlineScript|Param|Process|Return|Static|Switch|Throw|Trap|Try" +
                                     "|Until|Using|Var|While)\\b";
-            MatchCollection mcKeywords = Regex.Matches(this.richTextBoxPowerScript.Text, reggexPattern3);
+            MatchCollection mcKeywords = Regex.Matches(this.richTextBoxPowerScript.Text, keywordPattern);
             //comment color # and /**/
-            string reggexPattern5 = @"(\#.*?$|\/\*.+?\*\/)";
-            MatchCollection mcComments = Regex.Matches(this.richTextBoxPowerScript.Text, reggexPattern5, RegexOptions.Multiline);
+            string commentPattern = @"(\#.*?$|\/\*.+?\*\/)";
+            MatchCollection mcComments = Regex.Matches(this.richTextBoxPowerScript.Text, commentPattern, RegexOptions.Multiline);
             //string color '' and ""
-            string reggexPattern6 = @"([\']).+\'";
-            MatchCollection mcString = Regex.Matches(this.richTextBoxPowerScript.Text, reggexPattern6);
-            string reggexPattern7 = @"([\""]).+\""";
-            MatchCollection mcString2 = Regex.Matches(this.richTextBoxPowerScript.Text, reggexPattern7);
+            string singleQuotedPattern = @"([\']).+\'";
+            MatchCollection mcString = Regex.Matches(this.richTextBoxPowerScript.Text, singleQuotedPattern);
+            string doubleQuotedPattern = @"([\""]).+\""";
+            MatchCollection mcString2 = Regex.Matches(this.richTextBoxPowerScript.Text, doubleQuotedPattern);
             //components color also menuStrip
-            string reggexPattern8 = "\\b($|System|Windows|Forms|Form|DateTime|DateTimePicker|Label|TextBox|Button|MessageBox" +
+            string componentPattern = "\\b($|System|Windows|Forms|Form|DateTime|DateTimePicker|Label|TextBox|Button|MessageBox" +
                                     "|ProgressBar|OpenFileDialog|RadioButton|Drawing|Net|NetworkCredential|FtpWebRequest|MaskedTextBox" +
                                     "|StatusStrip)\\b";
-            MatchCollection mcAnyWord = Regex.Matches(this.richTextBoxPowerScript.Text, reggexPattern8);
+            MatchCollection mcAnyWord = Regex.Matches(this.richTextBoxPowerScript.Text, componentPattern);
             // The loops run in a fixed order, and a later loop recolours what an earlier one
             // coloured. Comments come last and win over everything. Variables come after
             // components and single-quoted strings, so $Form ends red although Form is in the
@@ -380,9 +378,8 @@ namespace ScanMELVINEX.Forms
                         this.undoer.lastNumberAndText.Count - this.undoer.undoCount - 1]
                     .Number;
             // SelectionStart was just taken from the undoer entry at Count - undoCount - 1, so
-            // undoCount must never reach Count. selStart holds the old selection length, not a
-            // start.
-            richTextBoxPowerScript.SelectionLength = selStart;
+            // undoCount must never reach Count.
+            richTextBoxPowerScript.SelectionLength = selLength;
             richTextBoxPowerScript.SelectionColor = selIndexColor;
             //return focus to richtextbox
             if (hasFocus)
@@ -523,8 +520,8 @@ namespace ScanMELVINEX.Forms
                             // $array receives the name/value pairs collected in Load, which skip
                             // the "array" entry, not the entry's own Value. In the sample script a
                             // DataGridView bound to them shows Key and Value columns.
-                            CommandParameter p1 = new CommandParameter(item.Name, _keyValuePairs);
-                            pipeline.Commands[0].Parameters.Add(p1);
+                            CommandParameter array = new CommandParameter(item.Name, _keyValuePairs);
+                            pipeline.Commands[0].Parameters.Add(array);
                         }
                     }
                 }
