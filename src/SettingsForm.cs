@@ -387,8 +387,8 @@ namespace ScanMELVINEX
         /// </summary>
         private void buttonPaste2AppSettings_Click(object sender, EventArgs e)
         {
-            var pictureSettingsForm = new SettingsPaste2App(_serverSettings);
-            pictureSettingsForm.ShowDialog();
+            var paste2AppSettingsForm = new SettingsPaste2App(_serverSettings);
+            paste2AppSettingsForm.ShowDialog();
             FillElements();
         }
 
@@ -434,7 +434,7 @@ namespace ScanMELVINEX
 
         }
 
-        private void buttonShowDatabase_Click_1(object sender, EventArgs e)
+        private void buttonShowDatabase_Click(object sender, EventArgs e)
         {
             var form = new ShowTableForm();
             form.ShowDialog();
@@ -522,15 +522,14 @@ namespace ScanMELVINEX
             }
             catch (Exception ex)
             {
-                string msg = ex.Message;
                 MessageBox.Show("Error: " + ex.Message);
             }
         }
 
         private void buttonScriptSettings_Click(object sender, EventArgs e)
         {
-            var pictureSettingsForm = new PowerShellScriptForm();
-            pictureSettingsForm.Execute(_serverSettings, _keyAndValueList);
+            var powerShellScriptForm = new PowerShellScriptForm();
+            powerShellScriptForm.Execute(_serverSettings, _keyAndValueList);
             if (_serverSettings.Result == DialogResult.OK)
             {
             }
@@ -1176,7 +1175,7 @@ namespace ScanMELVINEX
             this.buttonShowDatabase.TabIndex = 24;
             this.buttonShowDatabase.Text = "Show Database";
             this.buttonShowDatabase.UseVisualStyleBackColor = true;
-            this.buttonShowDatabase.Click += new System.EventHandler(this.buttonShowDatabase_Click_1);
+            this.buttonShowDatabase.Click += new System.EventHandler(this.buttonShowDatabase_Click);
             // 
             // SettingsForm
             // 
