@@ -157,12 +157,9 @@ namespace ScanMELVINEX
             // check wifi connection
             isConnected = ScanMELVINEX.Classes.IPAddressExtensions.IsAvailableNetworkActive();
             // take default gateway
-            IPAddress address1 = Classes.IPAddressExtensions.GetDefaultGateway();
+            _serverSettings.Gateway = Classes.IPAddressExtensions.GetDefaultGateway();
             // take first IPv4 address
-            IPAddress address = Classes.IPAddressExtensions.GetLocalIpAddress();
-            //set Gateway to ip address
-            _serverSettings.Gateway = address1;
-            _serverSettings.ServerIP = address;
+            _serverSettings.ServerIP = Classes.IPAddressExtensions.GetLocalIpAddress();
             #endregion
 
             #region password
@@ -268,13 +265,13 @@ namespace ScanMELVINEX
 
                     if (!_bluetoothIsEnabled)
                     {
-                        DialogResult dialogResult1 = MessageBox.Show("Bluetooth is off. Make it on and restart this Programm. Open settings?", "Confirmation", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
-                        if (dialogResult1 == System.Windows.Forms.DialogResult.OK)
+                        DialogResult dialogResult = MessageBox.Show("Bluetooth is off. Make it on and restart this Programm. Open settings?", "Confirmation", MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
+                        if (dialogResult == System.Windows.Forms.DialogResult.OK)
                         {
                             StartBluetoothSettings();
                         }
-                        var message1 = "Bluetooth is not enabled. Check your PC settings.";
-                        textBoxQRCode.Text = message1;
+                        var message = "Bluetooth is not enabled. Check your PC settings.";
+                        textBoxQRCode.Text = message;
                     }
                     else
                     {
@@ -295,8 +292,7 @@ namespace ScanMELVINEX
 
         private async void StartBluetoothSettings()
         {
-            System.Uri uri = new Uri("ms-settings:bluetooth");
-            bool success = await Windows.System.Launcher.LaunchUriAsync(uri);
+            await Windows.System.Launcher.LaunchUriAsync(new Uri("ms-settings:bluetooth"));
         }
 
         private void RadioButton_CheckedChanged(object sender, EventArgs e)
@@ -463,7 +459,6 @@ namespace ScanMELVINEX
         private void ListenerThread()
         {
             Listener = null;
-            Byte[] bytes = new Byte[1024];
 
             try
             {
@@ -545,23 +540,21 @@ namespace ScanMELVINEX
                         OpenFileAfterTransfer(_path);
                     break;
                 case FileTransfer.TransferType.CONFIGXML:
-                    _path = pFileTransfer.Name;
-                    string _name = GetFileName(pFileTransfer.Name);
-                    FileStream _file = new FileStream(_name, FileMode.OpenOrCreate, FileAccess.Write);
+                    _path = GetFileName(pFileTransfer.Name);
+                    FileStream _file = new FileStream(_path, FileMode.OpenOrCreate, FileAccess.Write);
                     _file.Write(pFileTransfer.ByteContent, 0, pFileTransfer.ByteContent.Length);
                     pFileTransfer.Dispose();
                     _file.Close();
                     _file.Dispose();
-                    string _type = Main.getFileType(_path);
+                    string _type = Main.getFileType(pFileTransfer.Name);
                     if (!_type.Equals(".xml"))
                     {
                         return "";
                     }
-                    RefreshDatabase(_name);
+                    RefreshDatabase(_path);
                     break;
                 case FileTransfer.TransferType.SCANGIRO:
-                    Classes.GiroScan _giroScan = new Classes.GiroScan();
-                    _giroScan = Main.ByteArrayToObject<ScanMELVINEX.Classes.GiroScan>(pFileTransfer.ByteContent);
+                    Classes.GiroScan _giroScan = Main.ByteArrayToObject<ScanMELVINEX.Classes.GiroScan>(pFileTransfer.ByteContent);
                     _giroScan.FillDictionary();
                     _transfer = _giroScan.Barcode_Value;
                     foreach (KeyValuePair<string, string> x in _giroScan.GiroDictionary)
@@ -632,7 +625,6 @@ namespace ScanMELVINEX
                     _keyAndValueList.Add(_nameValue);
                     break;
                 case FileTransfer.TransferType.SCANVALUES:
-                    _transferObject = new ScanMELVINEX.Classes.TransferObject();
                     _transferObject = Main.ByteArrayToObject<ScanMELVINEX.Classes.TransferObject>(pFileTransfer.ByteContent);
                     _transfer = _transferObject.Barcode_Value;
                     _transferObject.StringToKeyAndValueList();
@@ -739,12 +731,12 @@ namespace ScanMELVINEX
                     string Werte = "";
                     try
                     {
-                        foreach (System.Data.DataRow rows in table.Rows)
+                        foreach (System.Data.DataRow row in table.Rows)
                         {
-                            for (int i = 0; i < rows.ItemArray.Count(); i++)
+                            for (int i = 0; i < row.ItemArray.Count(); i++)
                             {
-                                Werte = parameterNames[i] + " and " + rows.ItemArray[i];
-                                batchCommand.Bind(parameterNames[i], rows.ItemArray[i] == null ? DBNull.Value : rows.ItemArray[i]);
+                                Werte = parameterNames[i] + " and " + row.ItemArray[i];
+                                batchCommand.Bind(parameterNames[i], row.ItemArray[i] == null ? DBNull.Value : row.ItemArray[i]);
                             }
                             batchCommand.ExecuteNonQuery();
                         }
@@ -1172,9 +1164,8 @@ namespace ScanMELVINEX
         {
             if (!string.IsNullOrEmpty(textBoxQRCode.Text))
             {
-                var _QrCodeGenerator = QRCoder.QRCodeGenerator.ECCLevel.M;
                 using (var _generator = new QRCoder.QRCodeGenerator())
-                using (var _data = _generator.CreateQrCode(textBoxQRCode.Text, _QrCodeGenerator))
+                using (var _data = _generator.CreateQrCode(textBoxQRCode.Text, QRCoder.QRCodeGenerator.ECCLevel.M))
                 using (var _code = new QRCoder.QRCode(_data))
                 {
                     pictureBoxQRCode.BackgroundImage = _code.GetGraphic(20, Color.Black, Color.White, null, 0, 6, true);
@@ -1286,17 +1277,14 @@ namespace ScanMELVINEX
                     {
                         _bluetoothIsEnabled = true;
 
-                        var adress = _blAdapter.LocalAddress.ToString();
-                        var name = _blAdapter.Name;
-
                         StringBuilder _sb = new StringBuilder();
                         _sb.Append("https://scantxm.scanner-vendor.example/?");
                         _sb.Append("CONNECTBLTOPC:");
                         _sb.Append(_serverSettings.ReceiveTimeout);
                         _sb.Append(":");
-                        _sb.Append(adress);
+                        _sb.Append(_blAdapter.LocalAddress.ToString());
                         _sb.Append(":");
-                        _sb.Append(name);
+                        _sb.Append(_blAdapter.Name);
                         _sb.Append(":");
                         _sb.Append(_serverSettings.UseEndOfTramsmission.ToString());
                         _sb.Append(":");
@@ -1582,7 +1570,6 @@ namespace ScanMELVINEX
                     }
                     else
                     {
-                        var fileExtension = _file.Extension;
                         labelSavedTo.Visible = true;
                         labelSavedTo.Text = "Attached File:";
                         labelPathAndName.Text = _filePath;
