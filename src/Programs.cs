@@ -42,12 +42,10 @@ namespace ScanMELVINEX
         }
         public static StringCollection GetInstalledPrograms()
         {
-            StringCollection installed = new StringCollection();
-            installed = installedPrograms();
+            StringCollection installed = installedPrograms();
             // Walks backwards so that RemoveAt does not shift entries not yet checked.
             for (int i = installed.Count - 1; i >= 0; i--)
             {
-                var item = installed[i];
                 // Case-sensitive substring match, so any name containing Service or Update is
                 // dropped, for example "Update Manager".
                 if (installed[i].Contains("Hotfix") || installed[i].Contains("Service") || installed[i].Contains("Sicherheitsupdate") || installed[i].Contains("Update") || installed[i].Contains("Security Update"))

@@ -73,7 +73,6 @@ namespace ScanMELVINEX
 
         private void StartListen()
         {
-            byte[] bytes = new byte[32768];
             m_Running = true;
 
             try

@@ -28,10 +28,10 @@ namespace ScanMELVINEX
         {
             // Excel-Anwendung starten
             Type ExcelType = Type.GetTypeFromCLSID(new Guid("00024500-0000-0000-C000-000000000046"));
-            m_excel = (Application)Activator.CreateInstance(ExcelType); ;
+            m_excel = (Application)Activator.CreateInstance(ExcelType);
 
             // neue Arbeitsmappe als Basis für die Ausgabedatei
-            m_workbook = (Microsoft.Office.Interop.Excel.Workbook)m_excel.Workbooks.Add();
+            m_workbook = m_excel.Workbooks.Add();
             m_vorlage_datei = _vorlage_datei;
             m_ausgabe_datei = _ausgabe_datei;
         }
@@ -59,10 +59,9 @@ namespace ScanMELVINEX
         public void SaveAndExit()
         {
             // speichern
-            var xl = m_workbook as Microsoft.Office.Interop.Excel.Workbook;
             try
             {
-                xl.SaveAs(m_ausgabe_datei, XlFileFormat.xlOpenXMLWorkbook, AccessMode: XlSaveAsAccessMode.xlShared);
+                m_workbook.SaveAs(m_ausgabe_datei, XlFileFormat.xlOpenXMLWorkbook, AccessMode: XlSaveAsAccessMode.xlShared);
             }
             finally
             {
