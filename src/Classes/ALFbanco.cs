@@ -127,17 +127,16 @@ namespace ScanMELVINEX.Classes{
 
 
         /// <summary>
-        /// The parameter hides the field of the same name, so this fills the caller's ListView, not
-        /// the private list. Without refreshList the new accounts are appended after the existing
-        /// ones.
+        /// Fills the caller's ListView, not the private list. Without refreshList the new accounts
+        /// are appended after the existing ones.
         /// </summary>
-        public void GetKonten(ref ListView _ListKonten,bool refreshList)
+        public void GetKonten(ref ListView pListKonten,bool refreshList)
         {
             if (refreshList)
             {
                 try
                 {
-                    _ListKonten.Items.Clear();
+                    pListKonten.Items.Clear();
                 }
                 catch { }
             }
@@ -156,7 +155,7 @@ namespace ScanMELVINEX.Classes{
                         for (int i = 1; i < BanCo.Konten.Count + 1; i++)
                         {
                             KontoListViewItem alvKonto = new KontoListViewItem(BanCo.Konten.Item(i));
-                            _ListKonten.Items.Add(alvKonto);
+                            pListKonten.Items.Add(alvKonto);
                         }
                     }
                 }
@@ -170,9 +169,7 @@ namespace ScanMELVINEX.Classes{
 
         public eStatus Ueberweisung(KontoListViewItem selKonto, string GegenKtoIBAN, string GegenKtoBIC, string GegenKtoName, string Betrag, string Text)
         {
-            int nKontoId;
-            nKontoId = selKonto.KontoId;
-            return Ueberweisung(nKontoId, GegenKtoIBAN, GegenKtoBIC, GegenKtoName, Betrag, Text);
+            return Ueberweisung(selKonto.KontoId, GegenKtoIBAN, GegenKtoBIC, GegenKtoName, Betrag, Text);
         }
 
 
@@ -204,9 +201,7 @@ namespace ScanMELVINEX.Classes{
                     auf.Daten.GegenName = GegenKtoName;
                     auf.Daten.Verwendungszweck = Text;
 
-                    eZahlTyp ztyp = eZahlTyp.ztNormal;
-
-                    if (auf.Zahlung(ztyp))
+                    if (auf.Zahlung(eZahlTyp.ztNormal))
                     {
                         if (_TransferSendenDirectly)
                         {
