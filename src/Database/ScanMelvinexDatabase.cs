@@ -199,8 +199,7 @@ namespace ScanMELVINEX.Database
         /// </summary>
         public IEnumerable<T> SqlQuery<T>(string pSqlString) where T : IBusinessEntity, new()
         {
-            var list = Connection.Query<T>(pSqlString);
-            return list;
+            return Connection.Query<T>(pSqlString);
         }
         #endregion
 
@@ -220,8 +219,7 @@ namespace ScanMELVINEX.Database
         /// </summary>
         public InventoryDB GetDefaultInventory()
         {
-            var value = GetItems<InventoryDB>().Where(i => i.IsDefault == true).FirstOrDefault();
-            return value;
+            return GetItems<InventoryDB>().Where(i => i.IsDefault == true).FirstOrDefault();
         }
 
         /// <summary>
@@ -229,14 +227,12 @@ namespace ScanMELVINEX.Database
         /// </summary>
         public IEnumerable<InventoryDB> GetInventories()
         {
-            var value = GetItems<InventoryDB>().Where(i => i.IsDefault == false);
-            return value;
+            return GetItems<InventoryDB>().Where(i => i.IsDefault == false);
         }
 
         public InventoryDB GetActiveInventory()
         {
-            var value = GetItems<InventoryDB>().Where(i => i.IsActiv == true).FirstOrDefault();
-            return value;
+            return GetItems<InventoryDB>().Where(i => i.IsActiv == true).FirstOrDefault();
         }
 
         /// <summary>
@@ -318,8 +314,7 @@ namespace ScanMELVINEX.Database
 
         public MappingDB GetDefaultMappingTable()
         {
-            var value = GetItems<MappingDB>().Where(i => i.IsDefault == true).FirstOrDefault();
-            return value;
+            return GetItems<MappingDB>().Where(i => i.IsDefault == true).FirstOrDefault();
         }
 
         public void SetAllMappingTableDBInactive()
@@ -481,28 +476,24 @@ namespace ScanMELVINEX.Database
         /// </summary>
         public List<ParameterDB> GetActiveBarcodeList()
         {
-            var value = GetItems<ParameterDB>().Where(i => i.xtype == "barcode" && i.xvalue == "True").ToList();
-            return value;
+            return GetItems<ParameterDB>().Where(i => i.xtype == "barcode" && i.xvalue == "True").ToList();
         }
 
         public List<ParameterDB> GetBarcodeList()
         {
-            var value = GetItems<ParameterDB>().Where(i => i.xtype == "barcode").ToList();
-            return value;
+            return GetItems<ParameterDB>().Where(i => i.xtype == "barcode").ToList();
         }
 
         public List<ParameterDB> GetSoundParameterList()
         {
-            var value = GetItems<ParameterDB>().Where(i => i.xtype == "sound").ToList();
-            return value;
+            return GetItems<ParameterDB>().Where(i => i.xtype == "sound").ToList();
         }
         #endregion
 
         #region Client
         public ClientDB GetClientDB(bool isScanTxClient)
         {
-            var value = GetItems<ClientDB>().Where(i => i.IsScanTxClient == isScanTxClient).FirstOrDefault();
-            return value;
+            return GetItems<ClientDB>().Where(i => i.IsScanTxClient == isScanTxClient).FirstOrDefault();
         }
 
         /// <summary>
@@ -511,8 +502,7 @@ namespace ScanMELVINEX.Database
         /// </summary>
         public ClientDB GetActiveOrLastClientDB()
         {
-            var value = GetItems<ClientDB>().Where(i => i.IsActiv == true || i.IsLastClient == true).FirstOrDefault();
-            return value;
+            return GetItems<ClientDB>().Where(i => i.IsActiv == true || i.IsLastClient == true).FirstOrDefault();
         }
         #endregion
 
@@ -583,8 +573,7 @@ namespace ScanMELVINEX.Database
                 // VALUE_DELIMITER is written as "." by CreateTableParameter and then replaced with
                 // the separator detected for the current culture, so this call has to follow the
                 // table creation.
-                string val = SetDelimiter();
-                SetXvalueParameterDB("VALUE_DELIMITER", val);
+                SetXvalueParameterDB("VALUE_DELIMITER", GetDelimiter());
             }
 
             // Each check below adds a parameter that an older database may lack. A row whose
@@ -760,7 +749,7 @@ namespace ScanMELVINEX.Database
         /// "3.14" parses as 314 (the point is taken as a group separator), so the comma test
         /// decides. If neither test matches, "." is returned.
         /// </summary>
-        public string SetDelimiter()
+        public string GetDelimiter()
         {
             //Prüft welches Dezimaltrennzeichen verwendet wird
             bool successfulPoint = double.TryParse("3.14", out double doublePoint);
@@ -1415,8 +1404,7 @@ namespace ScanMELVINEX.Database
 
             // The value delimiter follows the current culture, while DELIMITER above is always set
             // to ".".
-            string val = SetDelimiter();
-            SetXvalueParameterDB("VALUE_DELIMITER", val);
+            SetXvalueParameterDB("VALUE_DELIMITER", GetDelimiter());
 
             SetXvalueParameterDB("FULL_DESCRIPTION", "False");
             SetXvalueParameterDB("FNC1_AT_START", "True");
