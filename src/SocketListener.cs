@@ -140,7 +140,6 @@ namespace ScanMELVINEX
                     content = state.sb.ToString();
                     state.sb = new StringBuilder();
                     StringErhalten(handler, content);
-                    handler.BeginReceive(state.buffer, 0, StateObject.BufferSize, 0, new AsyncCallback(ReadCallback), state);
                 }
                 else
                 {
@@ -155,13 +154,10 @@ namespace ScanMELVINEX
                         {
                             StringErhalten(handler, text);
                         }
-                        handler.BeginReceive(state.buffer, 0, StateObject.BufferSize, 0, new AsyncCallback(ReadCallback), state);
-                    }
-                    else
-                    {
-                        handler.BeginReceive(state.buffer, 0, StateObject.BufferSize, 0, new AsyncCallback(ReadCallback), state);
                     }
                 }
+                // der nächste Empfang erst, wenn der Text behandelt ist
+                handler.BeginReceive(state.buffer, 0, StateObject.BufferSize, 0, new AsyncCallback(ReadCallback), state);
             }
             else
             {
