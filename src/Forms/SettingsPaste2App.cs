@@ -151,15 +151,8 @@ namespace ScanMELVINEX.Forms
 			_serverSettings.UseActiveWindow = _useActiveWindow;
 			_serverSettings.RemoveControlCharacters = checkBoxRemoveControlCharacters.Checked;
 			_serverSettings.FilePath = textBoxFilePath.Text;
-			// With no path, the file name is cleared so an earlier name is not kept.
-			if (string.IsNullOrEmpty(_serverSettings.FilePath))
-			{
-				_serverSettings.FileName = "";
-			}
-			else
-			{
-				_serverSettings.FileName = Path.GetFileName(_serverSettings.FilePath);
-			}
+			// the name of the file in the path; with no path it is empty, so an earlier name is not kept
+			_serverSettings.FileName = Path.GetFileName(_serverSettings.FilePath);
 			_serverSettings.ProgramName = comboBoxPrograms.Text;
 			_serverSettings.SendKeysPrefix1 = comboBoxSendKeysPrefix1.Text;
 			_serverSettings.SendKeysPrefix2 = comboBoxSendKeysPrefix2.Text;
