@@ -33,11 +33,6 @@ namespace ScanMELVINEX.Database
         public string PropertiesSerialisedEvent { get; set; } = string.Empty;
 
         /// <summary>
-        /// _valueCountPairs
-        /// </summary>
-        private Dictionary<string, int> valueCountPairs = new Dictionary<string, int>();
-
-        /// <summary>
         /// Deserialised anew on every access, returning null when nothing is stored; changes to the
         /// returned dictionary are not kept.
         /// </summary>
@@ -136,7 +131,7 @@ namespace ScanMELVINEX.Database
         public void Add(string name, int val = 0)
         {
             // start from the stored counts, so a reloaded element keeps them
-            valueCountPairs = ValueCountPairs ?? new Dictionary<string, int>();
+            Dictionary<string, int> valueCountPairs = ValueCountPairs ?? new Dictionary<string, int>();
             if (!valueCountPairs.ContainsKey(name))
             {
                 valueCountPairs.Add(name, val);
@@ -151,12 +146,11 @@ namespace ScanMELVINEX.Database
         }
 
         /// <summary>
-        /// Both the dictionary and its JSON are emptied together so neither holds stale counts.
+        /// Empties the JSON, which holds the counts, so Add starts from none.
         /// </summary>
         public void Clear()
         {
             PropertiesSerialisedEvent = string.Empty;
-            valueCountPairs.Clear();
         }
     }
 }
